@@ -1,0 +1,21 @@
+// Stand-in for ABP's Volo.Abp.Localization package: a text key of a localization resource.
+using System;
+
+namespace Volo.Abp.Localization;
+
+public class LocalizableString
+{
+    public Type ResourceType { get; }
+    public string Name { get; }
+
+    public LocalizableString(Type resourceType, string name)
+    {
+        ResourceType = resourceType;
+        Name = name;
+    }
+
+    public static LocalizableString Create<TResource>(string name)
+    {
+        return new LocalizableString(typeof(TResource), name);
+    }
+}
