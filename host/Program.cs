@@ -10,6 +10,8 @@ using Volo.Abp.Domain.Entities;
 using Zalvotia.Ics.Mix;
 using Zalvotia.Ics.Mix.Clients;
 using Zalvotia.Ics.Mix.Clients.Dtos;
+using Zalvotia.Ics.Mix.Records;
+using Zalvotia.Ics.Mix.Records.Dtos;
 
 var builder = WebApplication.CreateBuilder(args);
 var abpApplication = builder.Services.AddApplication<MixHttpApiHostModule>();
@@ -33,6 +35,10 @@ MapCrud<IMixClientAppService, MixClientDto, CreateUpdateMixClientDto>(api, "mix-
     .MapGet("all-list", (IMixClientAppService service) => service.GetAllListAsync());
 MapCrud<IMixConcreteStrengthAppService, MixConcreteStrengthDto, CreateUpdateMixConcreteStrengthDto>(api, "mix-concrete-strength")
     .MapGet("all-list", (IMixConcreteStrengthAppService service) => service.GetAllListAsync());
+MapReadOnly<IMixTrayAppService, MixTrayDto>(api, "mix-tray")
+    .MapGet("by-record/{recordId:guid}", (Guid recordId, IMixTrayAppService service) => service.GetListAsync(recordId));
+MapReadOnly<IMixTrayDetailAppService, MixTrayDetailDto>(api, "mix-tray-detail")
+    .MapGet("by-record/{recordId:guid}", (Guid recordId, IMixTrayDetailAppService service) => service.GetListAsync(recordId));
 
 app.Run();
 

@@ -1,6 +1,8 @@
 using Riok.Mapperly.Abstractions;
 using Zalvotia.Ics.Mix.Clients;
 using Zalvotia.Ics.Mix.Clients.Dtos;
+using Zalvotia.Ics.Mix.Records;
+using Zalvotia.Ics.Mix.Records.Dtos;
 
 namespace Zalvotia.Ics.Mix;
 
@@ -17,4 +19,7 @@ public static partial class MixMapper
     public static partial MixConcreteStrengthDto ToDto(this MixConcreteStrength strength);
     public static partial MixConcreteStrength ToEntity(this CreateUpdateMixConcreteStrengthDto input);
     public static partial void ApplyTo(this CreateUpdateMixConcreteStrengthDto input, MixConcreteStrength strength);
+
+    public static partial MixTrayDto ToDto(this MixTray tray);
+    public static partial MixTrayDetailDto ToDto(this MixTrayDetail detail);
 }

@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.Mix.Clients;
+using Zalvotia.Ics.Mix.Records;
 
 namespace Zalvotia.Ics.Mix.EntityFrameworkCore;
 
@@ -10,6 +11,13 @@ public class MixDbContext : DbContext
 {
     public DbSet<MixClient> MixClients { get; set; }
     public DbSet<MixConcreteStrength> MixConcreteStrengths { get; set; }
+
+    /// <summary>
+    /// Records, trays and tray lines are written by the plant's source system; the module only reads them.
+    /// </summary>
+    public DbSet<MixRecord> MixRecords { get; set; }
+    public DbSet<MixTray> MixTrays { get; set; }
+    public DbSet<MixTrayDetail> MixTrayDetails { get; set; }
 
     public MixDbContext(DbContextOptions<MixDbContext> options) : base(options)
     {
