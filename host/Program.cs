@@ -12,6 +12,8 @@ using Zalvotia.Ics.Mix.Clients;
 using Zalvotia.Ics.Mix.Clients.Dtos;
 using Zalvotia.Ics.Mix.Records;
 using Zalvotia.Ics.Mix.Records.Dtos;
+using Zalvotia.Ics.Mix.Reports;
+using Zalvotia.Ics.Mix.Reports.Dtos;
 
 var builder = WebApplication.CreateBuilder(args);
 var abpApplication = builder.Services.AddApplication<MixHttpApiHostModule>();
@@ -40,6 +42,14 @@ MapReadOnly<IMixTrayAppService, MixTrayDto>(api, "mix-tray")
 MapReadOnly<IMixTrayDetailAppService, MixTrayDetailDto>(api, "mix-tray-detail")
     .MapGet("by-record/{recordId:guid}", (Guid recordId, IMixTrayDetailAppService service) => service.GetListAsync(recordId));
 
+var reports = api.MapGroup("report");
+reports.MapGet("zl-report", (HttpRequest request, IReportAppService service) => service.GetZLReportAsync(FromQuery<ZLReportRequestInputDto>(request)));
+reports.MapGet("sum-report", (HttpRequest request, IReportAppService service) => service.GetSumReportAsync(FromQuery<SumReportRequestInputDto>(request)));
+reports.MapGet("actual-cube-report", (IReportAppService service) => service.GetActualCubeReportAsync());
+reports.MapGet("sum-actual-cube", (IReportAppService service) => service.GetSumActualCubeAsync());
+reports.MapGet("material-report", (IReportAppService service) => service.GetMaterialReportAsync());
+reports.MapGet("alarm-level-report", (IReportAppService service) => service.GetAlarmLevelReportAsync());
+
 app.Run();
 
 static RouteGroupBuilder MapReadOnly<TService, TDto>(RouteGroupBuilder api, string path)
@@ -61,10 +71,8 @@ static RouteGroupBuilder MapCrud<TService, TDto, TInput>(RouteGroupBuilder api, 
     return group;
 }
 
-/// <summary>
-/// Binds a list input from the query string; a value left out keeps its default, as the DTOs expect
-/// ([AsParameters] would answer 400 for an omitted int or DateTime).
-/// </summary>
+// Binds a list input from the query string; a value left out keeps its default, as the DTOs expect
+// ([AsParameters] answers 400 for an omitted int or DateTime).
 static T FromQuery<T>(HttpRequest request) where T : new()
 {
     var input = new T();

@@ -3,6 +3,7 @@ using Zalvotia.Ics.Mix.Clients;
 using Zalvotia.Ics.Mix.Clients.Dtos;
 using Zalvotia.Ics.Mix.Records;
 using Zalvotia.Ics.Mix.Records.Dtos;
+using Zalvotia.Ics.Mix.Reports.Dtos;
 
 namespace Zalvotia.Ics.Mix;
 
@@ -22,4 +23,8 @@ public static partial class MixMapper
 
     public static partial MixTrayDto ToDto(this MixTray tray);
     public static partial MixTrayDetailDto ToDto(this MixTrayDetail detail);
+
+    public static partial ZLReportDto ToZLReport(this MixRecord record);
+    public static partial ZLReportRequestInputDto ToZLReportInput(this SumReportRequestInputDto input);
+    public static partial SumReportDto ToSumReport(this ZLReportDto row);
 }

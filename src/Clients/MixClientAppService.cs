@@ -9,40 +9,27 @@ using Zalvotia.Ics.Mix.EntityFrameworkCore;
 
 namespace Zalvotia.Ics.Mix.Clients;
 
-public class MixClientAppService : IMixClientAppService, ITransientDependency
+public class MixClientAppService : MixReadOnlyAppService<MixClient, MixClientDto>, IMixClientAppService, ITransientDependency
 {
-    private readonly MixDbContext _dbContext;
-
-    public MixClientAppService(MixDbContext dbContext)
+    public MixClientAppService(MixDbContext dbContext) : base(dbContext, "CreationTime desc", MixMapper.ToDto)
     {
-        _dbContext = dbContext;
-    }
-
-    public async Task<MixClientDto> GetAsync(Guid id)
-    {
-        return (await _dbContext.MixClients.GetAsync(id)).ToDto();
-    }
-
-    public Task<PagedResultDto<MixClientDto>> GetListAsync(PagedAndSortedResultRequestDto input)
-    {
-        return _dbContext.MixClients.ToPagedResultAsync(input, "CreationTime desc", MixMapper.ToDto);
     }
 
     public async Task<MixClientDto> CreateAsync(CreateUpdateMixClientDto input)
     {
         var client = input.ToEntity();
         client.CreationTime = DateTime.Now;
-        _dbContext.MixClients.Add(client);
-        await _dbContext.SaveChangesAsync();
+        DbContext.MixClients.Add(client);
+        await DbContext.SaveChangesAsync();
         return client.ToDto();
     }
 
     public async Task<MixClientDto> UpdateAsync(Guid id, CreateUpdateMixClientDto input)
     {
-        var client = await _dbContext.MixClients.GetAsync(id);
+        var client = await DbContext.MixClients.GetAsync(id);
         input.ApplyTo(client);
         client.LastModificationTime = DateTime.Now;
-        await _dbContext.SaveChangesAsync();
+        await DbContext.SaveChangesAsync();
         return client.ToDto();
     }
 
@@ -51,7 +38,7 @@ public class MixClientAppService : IMixClientAppService, ITransientDependency
     /// </summary>
     public async Task DeleteAsync(Guid id)
     {
-        var client = await _dbContext.MixClients.FirstOrDefaultAsync(client => client.Id == id);
+        var client = await DbContext.MixClients.FirstOrDefaultAsync(client => client.Id == id);
         if (client == null)
         {
             return;
@@ -59,11 +46,11 @@ public class MixClientAppService : IMixClientAppService, ITransientDependency
 
         client.IsDeleted = true;
         client.DeletionTime = DateTime.Now;
-        await _dbContext.SaveChangesAsync();
+        await DbContext.SaveChangesAsync();
     }
 
     public async Task<ListResultDto<MixClientDto>> GetAllListAsync()
     {
-        return (await _dbContext.MixClients.OrderBy(client => client.Name).ToListAsync()).ToListResult(MixMapper.ToDto);
+        return (await DbContext.MixClients.OrderBy(client => client.Name).ToListAsync()).ToListResult(MixMapper.ToDto);
     }
 }

@@ -9,28 +9,15 @@ using Zalvotia.Ics.Mix.Records.Dtos;
 
 namespace Zalvotia.Ics.Mix.Records;
 
-public class MixTrayAppService : IMixTrayAppService, ITransientDependency
+public class MixTrayAppService : MixReadOnlyAppService<MixTray, MixTrayDto>, IMixTrayAppService, ITransientDependency
 {
-    private readonly MixDbContext _dbContext;
-
-    public MixTrayAppService(MixDbContext dbContext)
+    public MixTrayAppService(MixDbContext dbContext) : base(dbContext, "Btime", MixMapper.ToDto)
     {
-        _dbContext = dbContext;
-    }
-
-    public async Task<MixTrayDto> GetAsync(Guid id)
-    {
-        return (await _dbContext.MixTrays.GetAsync(id)).ToDto();
-    }
-
-    public Task<PagedResultDto<MixTrayDto>> GetListAsync(PagedAndSortedResultRequestDto input)
-    {
-        return _dbContext.MixTrays.ToPagedResultAsync(input, "Btime", MixMapper.ToDto);
     }
 
     public async Task<ListResultDto<MixTrayDto>> GetListAsync(Guid recordId)
     {
-        var trays = await _dbContext.MixTrays.Where(tray => tray.RecordId == recordId).OrderBy(tray => tray.TrayIdx).ToListAsync();
+        var trays = await DbContext.MixTrays.Where(tray => tray.RecordId == recordId).OrderBy(tray => tray.TrayIdx).ToListAsync();
         return trays.ToListResult(MixMapper.ToDto);
     }
 }

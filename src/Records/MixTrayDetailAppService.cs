@@ -9,23 +9,10 @@ using Zalvotia.Ics.Mix.Records.Dtos;
 
 namespace Zalvotia.Ics.Mix.Records;
 
-public class MixTrayDetailAppService : IMixTrayDetailAppService, ITransientDependency
+public class MixTrayDetailAppService : MixReadOnlyAppService<MixTrayDetail, MixTrayDetailDto>, IMixTrayDetailAppService, ITransientDependency
 {
-    private readonly MixDbContext _dbContext;
-
-    public MixTrayDetailAppService(MixDbContext dbContext)
+    public MixTrayDetailAppService(MixDbContext dbContext) : base(dbContext, "Material", MixMapper.ToDto)
     {
-        _dbContext = dbContext;
-    }
-
-    public async Task<MixTrayDetailDto> GetAsync(Guid id)
-    {
-        return (await _dbContext.MixTrayDetails.GetAsync(id)).ToDto();
-    }
-
-    public Task<PagedResultDto<MixTrayDetailDto>> GetListAsync(PagedAndSortedResultRequestDto input)
-    {
-        return _dbContext.MixTrayDetails.ToPagedResultAsync(input, "Material", MixMapper.ToDto);
     }
 
     /// <summary>
@@ -33,8 +20,8 @@ public class MixTrayDetailAppService : IMixTrayDetailAppService, ITransientDepen
     /// </summary>
     public async Task<ListResultDto<MixTrayDetailDto>> GetListAsync(Guid recordId)
     {
-        var details = await _dbContext.MixTrayDetails
-            .Where(detail => _dbContext.MixTrays.Any(tray => tray.Id == detail.TrayId && tray.RecordId == recordId))
+        var details = await DbContext.MixTrayDetails
+            .Where(detail => DbContext.MixTrays.Any(tray => tray.Id == detail.TrayId && tray.RecordId == recordId))
             .ToListAsync();
         return details.ToListResult(MixMapper.ToDto);
     }

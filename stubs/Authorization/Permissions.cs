@@ -14,7 +14,7 @@ public abstract class PermissionDefinitionProvider : ITransientDependency
 
 public interface IPermissionDefinitionContext
 {
-    PermissionGroupDefinition AddGroup(string name, LocalizableString displayName = null);
+    PermissionGroupDefinition AddGroup(string name, LocalizableString displayName);
 }
 
 public class PermissionGroupDefinition
@@ -29,8 +29,7 @@ public class PermissionGroupDefinition
         DisplayName = displayName;
     }
 
-    public PermissionDefinition AddPermission(string name, LocalizableString displayName = null,
-        MultiTenancySides multiTenancySide = MultiTenancySides.Both)
+    public PermissionDefinition AddPermission(string name, LocalizableString displayName, MultiTenancySides multiTenancySide)
     {
         var permission = new PermissionDefinition(name, displayName, multiTenancySide);
         Permissions.Add(permission);
@@ -52,8 +51,7 @@ public class PermissionDefinition
         MultiTenancySide = multiTenancySide;
     }
 
-    public PermissionDefinition AddChild(string name, LocalizableString displayName = null,
-        MultiTenancySides multiTenancySide = MultiTenancySides.Both)
+    public PermissionDefinition AddChild(string name, LocalizableString displayName, MultiTenancySides multiTenancySide)
     {
         var child = new PermissionDefinition(name, displayName, multiTenancySide);
         Children.Add(child);
@@ -61,9 +59,7 @@ public class PermissionDefinition
     }
 }
 
-/// <summary>
-/// Calls Define of each provider once, when it is created, and keeps the groups they add.
-/// </summary>
+// Calls Define of each provider once, when it is created, and keeps the groups they add.
 public class PermissionDefinitionManager : IPermissionDefinitionContext
 {
     private readonly List<PermissionGroupDefinition> _groups = new();
@@ -76,7 +72,7 @@ public class PermissionDefinitionManager : IPermissionDefinitionContext
         }
     }
 
-    public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName = null)
+    public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName)
     {
         var group = new PermissionGroupDefinition(name, displayName);
         _groups.Add(group);

@@ -5,13 +5,8 @@ namespace Volo.Abp.Domain.Entities;
 
 public class EntityNotFoundException : Exception
 {
-    public Type EntityType { get; }
-    public object Id { get; }
-
     public EntityNotFoundException(Type entityType, object id)
         : base($"There is no such an entity. Entity type: {entityType.FullName}, id: {id}")
     {
-        EntityType = entityType;
-        Id = id;
     }
 }
