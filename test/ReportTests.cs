@@ -58,7 +58,7 @@ public class ReportTests : IClassFixture<ReportData>
         Assert.Equal(new[] { ReportData.LastYear, ReportData.SixDaysAgo, ReportData.Today }, rows.Select(r => r.Btime));
         Assert.Equal(("Line A", 10.0, 11.0, 0.0), (rows[2].ClientName, rows[2].JiHuaP0425, rows[2].ShiJiP0425, rows[2].ShiJiShaHS));
         Assert.Equal((30.0, 33.0), (rows[1].JiHuaShaHS, rows[1].ShiJiShaHS));
-        Assert.Equal(11.0 + 10, typeof(ZLReportDto).GetProperties().Where(p => p.PropertyType == typeof(double)).Sum(p => (double)p.GetValue(rows[2])) - rows[2].CurCarNum);
+        Assert.Equal(11.0 + 10, typeof(ZLReportDto).GetProperties().Where(p => p.PropertyType == typeof(double)).Sum(p => (double)p.GetValue(rows[2])) - rows[2].CurCarNum); // 水 fills no column
     }
 
     [Theory]
@@ -94,10 +94,11 @@ public class ReportTests : IClassFixture<ReportData>
     [Fact]
     public async Task Actual_cube_totals_count_each_record_in_its_periods()
     {
-        var (today, earlier) = (DateTime.Today.Month, ReportData.SixDaysAgo.Month);
+        var (today, earlier) = (DateTime.Today, ReportData.SixDaysAgo);
         var totals = await GetAsync<MixSumActualCubeDto>("sum-actual-cube");
-        Assert.Equal((111.0, 101.0, 1.0), (totals.All, totals.Year, totals.Day));
-        Assert.Equal(((earlier - 1) / 3 == (today - 1) / 3 ? 101.0 : 1, earlier == today ? 101.0 : 1), (totals.Quarter, totals.Month));
+        Assert.Equal((111.0, 1.0), (totals.All, totals.Day));
+        Assert.Equal((earlier.Year == today.Year ? 101.0 : 1, (earlier.Month - 1) / 3 == (today.Month - 1) / 3 ? 101.0 : 1,
+            earlier.Month == today.Month ? 101.0 : 1), (totals.Year, totals.Quarter, totals.Month));
     }
 
     [Fact]
